@@ -64,9 +64,9 @@ public class kkscene_4 : MonoBehaviour
 	IEnumerator tap_p ()
 	{
 		float i = 0;
-		// Float steps of 0.1 can drift, so the last value written may fall just short of 1 and the
-		// loop runs about ten or eleven times.
-		while (i <= 1) {
+		// Float steps of 0.1 drift past 1 on the eleventh step, so the bound is 1.1 and Image clamps
+		// the last value to a full 1.
+		while (i <= 1.1) {
 			
 			GameObject.Find ("Image").GetComponent<Image> ().fillAmount = i;
 			yield return new WaitForSeconds (.1f);
@@ -134,7 +134,8 @@ public class kkscene_4 : MonoBehaviour
 	IEnumerator tap_p3 ()
 	{
 		float i = 1;
-		while (i >= 0) {
+		// As in tap_p, the bound leaves room for float drift so that the last value is an empty 0.
+		while (i >= -0.1) {
 
 			GameObject.Find ("Image").GetComponent<Image> ().fillAmount = i;
 			yield return new WaitForSeconds (.1f);
