@@ -5,6 +5,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.SceneManagement;
 
@@ -91,11 +92,7 @@ namespace UnityEngine
 		{
 			frame++;
 			now = frame * (double)Time.deltaTime;
-			List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-			foreach (GameObject o in objects)
-			{
-				behaviours.AddRange(o.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c));
-			}
+			List<MonoBehaviour> behaviours = objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 			foreach (MonoBehaviour behaviour in behaviours)
 			{
 				if (!behaviour.started && Runs(behaviour))
