@@ -111,11 +111,8 @@ namespace UnityEngine
 			foreach (Coroutine coroutine in coroutines.ToArray())
 			{
 				GameObject owner = coroutine.owner.gameObject;
-				if (coroutine.owner.destroyed || owner.destroyed || !owner.activeInHierarchy)
-				{
-					coroutines.Remove(coroutine);
-				}
-				else if (frame > coroutine.frame && now >= coroutine.due && !Step(coroutine))
+				bool stopped = coroutine.owner.destroyed || owner.destroyed || !owner.activeInHierarchy;
+				if (stopped || frame > coroutine.frame && now >= coroutine.due && !Step(coroutine))
 				{
 					coroutines.Remove(coroutine);
 				}

@@ -150,7 +150,7 @@ namespace UnityEngine
 
 		public Transform transform => gameObject.transform;
 
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
+		public override string name => gameObject.name;
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 	}
@@ -286,8 +286,8 @@ namespace UnityEngine
 	{
 		/// <summary>
 		/// The fixed frame time, about 59 frames a second. Unity's frames are uneven; this one divides
-		/// no round time the scripts use, so a linear tween does not stop exactly on a round position
-		/// that the scripts compare with ==, other than its target.
+		/// no round time the scripts use, so a linear tween on its way does not pass exactly through a
+		/// round position that the scripts compare with ==; it lands exactly only on its target.
 		/// </summary>
 		public static float deltaTime => 0.017f;
 	}
