@@ -8,6 +8,12 @@ public class BgSoundScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
+		// A copy kept from an earlier visit already plays: this scene's own copy goes.
+		if (FindObjectsOfType<BgSoundScript> ().Length > 1)
+		{
+			Destroy (gameObject);
+			return;
+		}
 		DontDestroyOnLoad (gameObject);
 	}
 	

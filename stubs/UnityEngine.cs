@@ -54,6 +54,12 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Every live component of that type on an active object.</summary>
+		public static T[] FindObjectsOfType<T>() where T : Component
+		{
+			return Host.objects.FindAll(o => o.activeInHierarchy).ConvertAll(o => o.GetComponent<T>()).FindAll(c => c != null).ToArray();
+		}
+
 		/// <summary>Keeps the object through scene loads.</summary>
 		public static void DontDestroyOnLoad(Object target)
 		{

@@ -79,6 +79,14 @@ public class MenuTests
 		Assert.Null(GameObject.Find("play"));
 		Assert.Same(music, GameObject.Find("music"));
 		Assert.True(Playing("music"));
+		// Coming back to the menu keeps the one copy that plays; the menu's own copy goes.
+		Open(11);
+		music = GameObject.Find("music");
+		Tap("home-button");
+		Host.Run(1.5f);
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.Same(music, Assert.Single(Object.FindObjectsOfType<BgSoundScript>()).gameObject);
+		Assert.True(Playing("music"));
 	}
 
 	[Fact]
