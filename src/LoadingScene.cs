@@ -12,7 +12,7 @@ public class LoadingScene : MonoBehaviour
 
 	private void Start()
 	{
-		base.StartCoroutine(load_p());
+		StartCoroutine(load_p());
 	}
 
 	private IEnumerator load_p()

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -19,12 +18,12 @@ public class collideroftruck : MonoBehaviour
 	{
 		GameObject.Find("handforseedpack (6)").GetComponent<SpriteRenderer>().enabled = false;
 		// Removing Drag stops the player moving the bucket once it has dropped in.
-		UnityEngine.Object.Destroy(GameObject.Find("bucket").GetComponent<Drag>());
+		Destroy(GameObject.Find("bucket").GetComponent<Drag>());
 		GameObject.Find("bucket").transform.position = new Vector3(-1.6f, 0.1f, 0f);
 		iTween.MoveTo(GameObject.Find("sideoftruck (1)"), new Vector3(-1.7313133f, -0.8f, 0f), 2f);
 		// Waiting one second lets the truck side start closing before the effects and button
 		// appear.
-		base.StartCoroutine(activebutton());
+		StartCoroutine(activebutton());
 	}
 
 	public void OpenLoadingScene()
