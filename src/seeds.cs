@@ -40,15 +40,15 @@ public class seeds : MonoBehaviour
     }
     public void tap()
    {
-      // counter picks which step tab_p plays; taps beyond the fourth match no branch and do
+      // counter picks which step tap_p plays; taps beyond the fourth match no branch and do
       // nothing.
       counter=counter+1;
-      // Disabling the button blocks a second tap until the current step ends, when tab_p enables
+      // Disabling the button blocks a second tap until the current step ends, when tap_p enables
       // it again.
       GameObject.Find("Layer-0 (1)").GetComponent<tk2dButton>().enabled=false;
       GameObject.Find("click_sound (1)").GetComponent<AudioSource>().Play();
       GameObject.Find("Gud (1)").GetComponent<ParticleSystem>().Play();
-      StartCoroutine(tab_p());
+      StartCoroutine(tap_p());
    }
    IEnumerator waitandmoveseedpacket()
    {
@@ -64,7 +64,7 @@ public class seeds : MonoBehaviour
    /// Each branch tips the packet 90 degrees, pours for 2 s, shows a seed sprite, tips back and
    /// moves to the next spot.
    /// </summary>
-   IEnumerator tab_p(){
+   IEnumerator tap_p(){
     
 
 

@@ -11,7 +11,7 @@ public class test : MonoBehaviour
 
     public GameObject tomatoes;
     public GameObject collideroftruck;
-    bool cheeckformovement=true;
+    bool checkformovement=true;
     // Start is called before the first frame update
     void Start()
     {
@@ -23,7 +23,7 @@ public class test : MonoBehaviour
     void Update()
     { 
         // for moving of kk1 scene
-        if( cheeckformovement&&
+        if( checkformovement&&
             GameObject.Find("tomatoes").GetComponent<scalingoftomatoes>().count==1
             && GameObject.Find("tomatoes (1)").GetComponent<scalingoftomatoes>().count==1
             && GameObject.Find("tomatoes (2)").GetComponent<scalingoftomatoes>().count==1
@@ -39,7 +39,7 @@ public class test : MonoBehaviour
         {
             // Cleared at once so the block runs a single time; the checks would stay true on later
             // frames.
-            cheeckformovement=false;
+            checkformovement=false;
             iTween.MoveTo(GameObject.Find("game-sence-2"),new Vector3(-9.6f,0.01f,0f),2f);
                 // Parenting the tomatoes to this object makes them move with it.
                 GameObject.Find("tomatoes").transform.parent=gameObject.transform;

@@ -14,7 +14,7 @@ public class watertank : MonoBehaviour
     public int count=0;
    
 
-    bool watertankmovetointialpostion=true;
+    bool watertankmovetoinitialposition=true;
     bool watertankhand=true;
     // Start is called before the first frame update
     void Start()
@@ -25,11 +25,11 @@ public class watertank : MonoBehaviour
     void Update()
     {
         // for moving of water tank after tree position
-        if(seedspack.activeInHierarchy==false&& watertankmovetointialpostion)
+        if(seedspack.activeInHierarchy==false&& watertankmovetoinitialposition)
         {
             // The button is off during the 2 s slide so no tap lands before the can arrives.
             GameObject.Find("kk_1watertank").GetComponent<tk2dButton>().enabled=false;
-            watertankmovetointialpostion=false;
+            watertankmovetoinitialposition=false;
              iTween.MoveTo(gameObject,new Vector3(2.54f,-0.36f,0f),2f);
            
         }
