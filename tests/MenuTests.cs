@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Scenes;
 
-/// <summary>Jobs 1 to 4: the menu, its exit dialog, the music and the loading scene.</summary>
+/// <summary>The menu, its exit dialog, the music and the loading scene.</summary>
 public class MenuTests
 {
 	[Fact]

@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 using static Scenes;
 
-/// <summary>Jobs 5 to 9: scene 1, dig, sow, water, pick and load the truck.</summary>
+/// <summary>Scene 1: dig, sow, water, pick and load the truck.</summary>
 public class Scene1Tests
 {
 	static readonly string[] tomatoes = { "tomatoes", "tomatoes (1)", "tomatoes (2)", "tomatoes (3)", "tomatoes (4)", "tomatoes (5)", "tomatoes (6)", "tomatoes (7)", "tomatoes (8)", "tomatoes (9)", "tomatoes (10)", "tomatoes (11)" };

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Scenes;
 
-/// <summary>Jobs 10 to 19: scenes 2 to 11, the back key and the demo buttons.</summary>
+/// <summary>Scenes 2 to 11, the back key and the demo buttons.</summary>
 public class StepScenesTests
 {
 	/// <summary>Taps a next button and checks that it opens the scene through the loading scene.</summary>
