@@ -204,13 +204,12 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public string name;
-		public int buildIndex;
 	}
 
 	/// <summary>A load takes effect at the end of the frame.</summary>
 	public static class SceneManager
 	{
-		public static Scene GetActiveScene() => new Scene { name = Host.scenes[Host.level].name, buildIndex = Host.level };
+		public static Scene GetActiveScene() => new Scene { name = Host.scenes[Host.level].name };
 
 		public static void LoadScene(int sceneBuildIndex)
 		{
